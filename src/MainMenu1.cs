@@ -337,10 +337,8 @@ public class MainMenu1 : UnityEngine.MonoBehaviour
             }
             AppLevelData.PlayerHelicopter = (this.Arr_Helicopters[this.count]).name;
         }
-        // The next arrow hides at length minus locked count minus 1. With 5 aircraft and 2 locked
-        // it hides at index 2. This matches the last unlocked index only while the unlocked ones
-        // form a leading run.
-        if (this.count != UnityScript.Lang.Extensions.get_length(this.Arr_Helicopters) - this.LockedArray.Count - 1 && UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width * 0.85f, UnityEngine.Screen.height * 0.4f, UnityEngine.Screen.width * 0.1f, UnityEngine.Screen.height * 0.2f), string.Empty, this.NextGUIStyle))
+        // The next arrow hides at the last unlocked index, where every index after count is locked.
+        if (!System.Linq.Enumerable.All(System.Linq.Enumerable.Range(this.count + 1, UnityScript.Lang.Extensions.get_length(this.Arr_Helicopters) - this.count - 1), this.islocked) && UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width * 0.85f, UnityEngine.Screen.height * 0.4f, UnityEngine.Screen.width * 0.1f, UnityEngine.Screen.height * 0.2f), string.Empty, this.NextGUIStyle))
         {
             // Steps forward and wraps 4 to 0, then skips locked indexes the same way the previous
             // arrow does.
@@ -447,6 +445,7 @@ public class MainMenu1 : UnityEngine.MonoBehaviour
             this.showMainMenu = true;
             this.Arr_Helicopters[this.count].SetActive(false);
             this.count = 0;
+            AppLevelData.PlayerHelicopter = (this.Arr_Helicopters[this.count]).name;
             this.ShareCheck = false;
             this.storeCheck = false;
             this.playCheck = false;
@@ -522,9 +521,9 @@ public class MainMenu1 : UnityEngine.MonoBehaviour
         {
             if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width * 0.4f, UnityEngine.Screen.height * 0.35f, UnityEngine.Screen.width * 0.18f, UnityEngine.Screen.height * 0.26f), string.Empty, this.LockedTex))
             {
-                // The test is strict, so a balance of exactly 500 does not buy it; 501 does. The
-                // same applies to 1000 dollars and 1000 coins below.
-                if (UnityEngine.PlayerPrefs.GetInt("TotalDoller") > 500)
+                // A balance of at least the price buys it: 500 here, and likewise 1000 dollars and
+                // 1000 coins below.
+                if (UnityEngine.PlayerPrefs.GetInt("TotalDoller") >= 500)
                 {
                     // The balance is deducted and the flag set before the save. The index is then
                     // dropped from LockedArray so the main-menu arrows stop skipping it within
@@ -540,7 +539,7 @@ public class MainMenu1 : UnityEngine.MonoBehaviour
         {
             if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width * 0.4f, UnityEngine.Screen.height * 0.35f, UnityEngine.Screen.width * 0.18f, UnityEngine.Screen.height * 0.26f), string.Empty, this.LockedTex))
             {
-                if (UnityEngine.PlayerPrefs.GetInt("TotalDoller") > 1000)
+                if (UnityEngine.PlayerPrefs.GetInt("TotalDoller") >= 1000)
                 {
                     UnityEngine.PlayerPrefs.SetInt("TotalDoller", UnityEngine.PlayerPrefs.GetInt("TotalDoller") - 1000);
                     UnityEngine.PlayerPrefs.SetInt("Mi24", 1);
@@ -565,7 +564,7 @@ public class MainMenu1 : UnityEngine.MonoBehaviour
         {
             // The coin check sits after the button in the && chain, so the button is always drawn
             // and coins are only read on a click.
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width * 0.4f, UnityEngine.Screen.height * 0.35f, UnityEngine.Screen.width * 0.18f, UnityEngine.Screen.height * 0.26f), string.Empty, this.LockedTex) && UnityEngine.PlayerPrefs.GetInt("TotalCoins") > 1000)
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width * 0.4f, UnityEngine.Screen.height * 0.35f, UnityEngine.Screen.width * 0.18f, UnityEngine.Screen.height * 0.26f), string.Empty, this.LockedTex) && UnityEngine.PlayerPrefs.GetInt("TotalCoins") >= 1000)
             {
                 UnityEngine.PlayerPrefs.SetInt("TotalCoins", UnityEngine.PlayerPrefs.GetInt("TotalCoins") - 1000);
                 UnityEngine.PlayerPrefs.SetInt("F16", 1);

@@ -385,10 +385,8 @@ public class MainMenuController : UnityEngine.MonoBehaviour
 			}
 			AppLevelData.PlayerHelicopter = Arr_Helicopters[count].name;
 		}
-		// The Next button hides once count reaches Length - LockedArray.Count - 1. With 5 entries
-		// and 2 locked it disappears at index 2, so this assumes the locked entries sit at the end
-		// of the list.
-		if ((count != Arr_Helicopters.Length - LockedArray.Count - 1) && UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width * 0.85f, UnityEngine.Screen.height * 0.4f, UnityEngine.Screen.width * 0.1f, UnityEngine.Screen.height * 0.2f), string.Empty, NextGUIStyle))
+		// The Next button hides at the last unlocked entry, where every entry after count is locked.
+		if (!System.Linq.Enumerable.All(System.Linq.Enumerable.Range(count + 1, Arr_Helicopters.Length - count - 1), islocked) && UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width * 0.85f, UnityEngine.Screen.height * 0.4f, UnityEngine.Screen.width * 0.1f, UnityEngine.Screen.height * 0.2f), string.Empty, NextGUIStyle))
 		{
 			if (count < 4)
 			{
@@ -501,6 +499,7 @@ object.Equals(AppLevelData.HelicoptersRank[Arr_Helicopters[count].name], 5))
 			showMainMenu = true;
 			Arr_Helicopters[count].SetActive(false);
 			count = 0;
+			AppLevelData.PlayerHelicopter = Arr_Helicopters[count].name;
 			ShareCheck = false;
 			storeCheck = false;
 			playCheck = false;
@@ -573,9 +572,8 @@ object.Equals(AppLevelData.HelicoptersRank[Arr_Helicopters[count].name], 5))
 		// stops the button from appearing again after purchase.
 		if ((UnityEngine.PlayerPrefs.GetInt("BlackHawk") == 0 && count == 1) && UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width * 0.4f, UnityEngine.Screen.height * 0.35f, UnityEngine.Screen.width * 0.18f, UnityEngine.Screen.height * 0.26f), string.Empty, LockedTex))
 		{
-			// The check is strictly greater, so a balance of exactly 500 does not unlock. With 700
-			// the purchase leaves 200.
-			if (UnityEngine.PlayerPrefs.GetInt("TotalDoller") > 500)
+			// A balance of at least 500 unlocks it. With 700 the purchase leaves 200.
+			if (UnityEngine.PlayerPrefs.GetInt("TotalDoller") >= 500)
 			{
 				UnityEngine.PlayerPrefs.SetInt("TotalDoller", UnityEngine.PlayerPrefs.GetInt("TotalDoller") - 500);
 				UnityEngine.PlayerPrefs.SetInt("BlackHawk", 1);
@@ -588,7 +586,7 @@ object.Equals(AppLevelData.HelicoptersRank[Arr_Helicopters[count].name], 5))
 		}
 		else if ((UnityEngine.PlayerPrefs.GetInt("Mi24") == 0 && count == 2) && UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width * 0.4f, UnityEngine.Screen.height * 0.35f, UnityEngine.Screen.width * 0.18f, UnityEngine.Screen.height * 0.26f), string.Empty, LockedTex))
 		{
-			if (UnityEngine.PlayerPrefs.GetInt("TotalDoller") > 1000)
+			if (UnityEngine.PlayerPrefs.GetInt("TotalDoller") >= 1000)
 			{
 				UnityEngine.PlayerPrefs.SetInt("TotalDoller", UnityEngine.PlayerPrefs.GetInt("TotalDoller") - 1000);
 				UnityEngine.PlayerPrefs.SetInt("Mi24", 1);
@@ -607,9 +605,9 @@ object.Equals(AppLevelData.HelicoptersRank[Arr_Helicopters[count].name], 5))
 		}
 		else if ((UnityEngine.PlayerPrefs.GetInt("F16") == 0 && count == 4) && UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width * 0.4f, UnityEngine.Screen.height * 0.35f, UnityEngine.Screen.width * 0.18f, UnityEngine.Screen.height * 0.26f), string.Empty, LockedTex))
 		{
-			// Coins are a separate balance from dollars. The check is strictly greater, so 1000
-			// coins is not enough, but 1001 coins leaves 1.
-			if (UnityEngine.PlayerPrefs.GetInt("TotalCoins") > 1000)
+			// Coins are a separate balance from dollars. 1000 coins are enough, and 1001 coins
+			// leave 1.
+			if (UnityEngine.PlayerPrefs.GetInt("TotalCoins") >= 1000)
 			{
 				UnityEngine.PlayerPrefs.SetInt("TotalCoins", UnityEngine.PlayerPrefs.GetInt("TotalCoins") - 1000);
 				UnityEngine.PlayerPrefs.SetInt("F16", 1);

@@ -108,13 +108,15 @@ public class MenuTests : IDisposable
 	[InlineData("MainMenu1")]
 	public void MainMenuArrowsStepThroughUnlockedAircraft(string script)
 	{
-		Prefs("FirstStart=1 Gunship=1 BlackHawk=1");
-		string[] frames = Run(script, Next, "", Prev, "");
-		Assert.EndsWith("active: BlackHawk Play more1 share1 store1; PlayerHelicopter BlackHawk\n", frames[1]);
-		Assert.DoesNotContain("Next_off", frames[2]);
-		Assert.EndsWith("active: Gunship Play more1 share1 store1; PlayerHelicopter Gunship\n", frames[3]);
-		Assert.DoesNotContain("Prev_off", frames[4]);
-		Assert.Contains("Next_off", frames[4]);
+		Prefs("FirstStart=1 Gunship=1 Mi24=1 Tiger=1");
+		string[] frames = Run(script, Next, Next, "", Prev, Prev, "");
+		Assert.EndsWith("active: Mi24 Play more1 share1 store1; PlayerHelicopter Mi24\n", frames[1]);
+		Assert.EndsWith("active: Tiger Play more1 share1 store1; PlayerHelicopter Tiger\n", frames[2]);
+		Assert.DoesNotContain("Next_off", frames[3]);
+		Assert.EndsWith("active: Mi24 Play more1 share1 store1; PlayerHelicopter Mi24\n", frames[4]);
+		Assert.EndsWith("active: Gunship Play more1 share1 store1; PlayerHelicopter Gunship\n", frames[5]);
+		Assert.DoesNotContain("Prev_off", frames[6]);
+		Assert.Contains("Next_off", frames[6]);
 	}
 
 	[Theory]
@@ -180,10 +182,10 @@ public class MenuTests : IDisposable
 		Prefs("FirstStart=1 Gunship=1 " + balance + "=" + (price - 1));
 		Run(script, buy);
 		Assert.Equal(new[] { "FirstStart=1", "Gunship=1", balance + "=" + (price - 1) }, File.ReadAllLines(prefsPath));
-		Prefs("FirstStart=1 Gunship=1 " + balance + "=" + (price + 1));
+		Prefs("FirstStart=1 Gunship=1 " + balance + "=" + price);
 		string[] frames = Run(script, buy);
 		Assert.Contains(aircraft + "=1", SavedPrefs());
-		Assert.Contains(balance + "=1", SavedPrefs());
+		Assert.Contains(balance + "=0", SavedPrefs());
 		Assert.EndsWith("PlayerHelicopter " + aircraft + "\n", frames.Last());
 		frames = Run(script, Next);
 		Assert.EndsWith("PlayerHelicopter " + aircraft + "\n", frames[1]);
@@ -209,7 +211,7 @@ public class MenuTests : IDisposable
 		Prefs("FirstStart=1 Gunship=1 BlackHawk=1");
 		string[] frames = Run(script, Next, EnterStore, Next, Back, "", EnterStore, "");
 		Assert.StartsWith("label Total Dollers", frames[5]);
-		Assert.Contains("active: Gunship Play more1 share1 store1; ", frames[5]);
+		Assert.EndsWith("active: Gunship Play more1 share1 store1; PlayerHelicopter Gunship\n", frames[5]);
 		Assert.Contains("PlayOneShot click", frames[6]);
 		Assert.Contains("label Apache (", frames[7]);
 	}
