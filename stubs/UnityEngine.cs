@@ -175,11 +175,8 @@ namespace UnityEngine
 
 	public enum TouchPhase
 	{
-		Began,
-		Moved,
 		Stationary,
-		Ended,
-		Canceled
+		Ended
 	}
 
 	public struct Touch
@@ -235,29 +232,9 @@ namespace UnityEngine
 			this.height = height;
 		}
 
-		public float xMin
-		{
-			get { return x; }
-		}
-
-		public float yMin
-		{
-			get { return y; }
-		}
-
-		public float xMax
-		{
-			get { return x + width; }
-		}
-
-		public float yMax
-		{
-			get { return y + height; }
-		}
-
 		public bool Contains(Vector2 point)
 		{
-			return point.x >= xMin && point.x < xMax && point.y >= yMin && point.y < yMax;
+			return point.x >= x && point.x < x + width && point.y >= y && point.y < y + height;
 		}
 
 		public override string ToString()
