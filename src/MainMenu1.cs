@@ -622,9 +622,15 @@ public class MainMenu1 : UnityEngine.MonoBehaviour
         }
         if (UnityEngine.GUI.Button(new UnityEngine.Rect(this.DialogBoxRect.width * 0.53f, this.DialogBoxRect.height * 0.5f, this.DialogBoxRect.width * 0.2f, this.DialogBoxRect.width * 0.1f), string.Empty, this.NoBtnStyle))
         {
-            // "No" returns to the main menu and re-enables the button objects that Escape hid.
+            // "No" returns to the main menu at the chosen aircraft, releases the store button in
+            // case the dialog was opened from the store, and re-enables the button objects that
+            // Escape hid.
             this.showMainMenu = true;
             this.showExit = false;
+            this.Arr_Helicopters[this.count].SetActive(false);
+            this.count = System.Array.FindIndex(this.Arr_Helicopters, helicopter => helicopter.name == AppLevelData.PlayerHelicopter);
+            this.Arr_Helicopters[this.count].SetActive(true);
+            this.storeCheck = false;
             this.Play.SetActive(true);
             this.more1.SetActive(true);
             this.share1.SetActive(true);

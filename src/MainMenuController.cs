@@ -664,6 +664,12 @@ object.Equals(AppLevelData.HelicoptersRank[Arr_Helicopters[count].name], 5))
 		{
 			showMainMenu = true;
 			showExit = false;
+			// The dialog may have been opened from the store, so the chosen aircraft comes back and the
+			// store button is released.
+			Arr_Helicopters[count].SetActive(false);
+			count = System.Array.FindIndex(Arr_Helicopters, helicopter => helicopter.name == AppLevelData.PlayerHelicopter);
+			Arr_Helicopters[count].SetActive(true);
+			storeCheck = false;
 			Play.SetActive(true);
 			more1.SetActive(true);
 			share1.SetActive(true);

@@ -228,5 +228,9 @@ public class MenuTests : IDisposable
 		Assert.Contains("texture Exit_title", frames[3]);
 		Assert.Contains("Quit\n", frames[4]);
 		Assert.Equal(5, frames.Length);
+		Prefs("FirstStart=1 Gunship=1 BlackHawk=1");
+		frames = Run(script, Next, EnterStore, Next, Next, "escape", "click 700 400", EnterStore, "");
+		Assert.EndsWith("active: BlackHawk Play more1 share1 store1; PlayerHelicopter BlackHawk\n", frames[6]);
+		Assert.Contains("label Apache (", frames[8]);
 	}
 }
