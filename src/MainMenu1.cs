@@ -171,19 +171,13 @@ public class MainMenu1 : UnityEngine.MonoBehaviour
         }
         // The PlayerPrefs keys are the GameObject names in Arr_Helicopters, so the scene objects
         // must be named exactly as the keys seeded above. Only the first five slots are checked.
-        for (int slot = 0;
-            slot < 5;
-            slot += 1)
+        for (int i = 0; i < 5; i++)
         {
-            int helicopterIndex = slot;
-            if (UnityEngine.PlayerPrefs.GetInt((this.Arr_Helicopters[helicopterIndex]).name) == 0) this.LockedArray.Add(helicopterIndex);
+            if (UnityEngine.PlayerPrefs.GetInt(this.Arr_Helicopters[i].name) == 0) this.LockedArray.Add(i);
         }
         // Hides every model except index 0. Update keeps the one at count active.
-        for (int activeIndex = 0;
-            activeIndex < UnityScript.Lang.Extensions.get_length(this.Arr_Helicopters);
-            activeIndex += 1)
+        for (int i = 0; i < this.Arr_Helicopters.Length; i++)
         {
-            int i = activeIndex;
             if (i != this.count) this.Arr_Helicopters[i].SetActive(false);
         }
         // Other scenes read the chosen aircraft through this static name, so it is refreshed on
@@ -236,51 +230,42 @@ public class MainMenu1 : UnityEngine.MonoBehaviour
     {
         UnityEngine.GUI.Label(new UnityEngine.Rect(this.w * 0.72f, this.h * 0.05f, this.w * 0.2f, this.h * 0.2f), ("Total Dollers $" + UnityEngine.PlayerPrefs.GetInt("TotalDoller")), this.TextStyle);
         UnityEngine.GUI.Label(new UnityEngine.Rect(this.w * 0.72f, this.h * 0.1f, this.w * 0.2f, this.h * 0.2f), ("Total Coins: " + UnityEngine.PlayerPrefs.GetInt("TotalCoins")), this.TextStyle);
-        UnityEngine.Touch touch;
-        int touchIndex = 0;
-        UnityEngine.Touch[] touches = UnityEngine.Input.touches;
-        int touchCount = touches.Length;
+        // An action fires on a Stationary touch and sets its check flag, so holding a finger
+        // fires it once. The flag is cleared only when a touch ends inside the same rect. The
+        // flag also picks the "on" texture below.
+        foreach (UnityEngine.Touch touch in UnityEngine.Input.touches)
         {
-            // An action fires on a Stationary touch and sets its check flag, so holding a finger
-            // fires it once. The flag is cleared only when a touch ends inside the same rect. The
-            // flag also picks the "on" texture below.
-            for (;
-                 touchIndex < touchCount;
-                 touchIndex += 1)
+            if (touch.phase == UnityEngine.TouchPhase.Stationary)
             {
-                touch = touches[touchIndex];
-                if (touch.phase == UnityEngine.TouchPhase.Stationary)
+                if (this.shareRect.Contains(touch.position) && !this.ShareCheck)
                 {
-                    if (this.shareRect.Contains(touch.position) && !this.ShareCheck)
-                    {
-                        this.ShareCheck = true;
-                        GetComponent<UnityEngine.AudioSource>().PlayOneShot(this.ClickSound);
-                        SocialNetworks.ShareURL("Gunship AirStrike", "https://play.google.com/store/apps/details?id=com.weltafen.gunshipairstrike");
-                    }
-                    // Entering the store hides the current model and restarts browsing at index 0.
-                    // Clearing showMainMenu with showExit still false routes OnGUI to StoreUI.
-                    if (this.storeRect.Contains(touch.position) && !this.storeCheck)
-                    {
-                        this.storeCheck = true;
-                        GetComponent<UnityEngine.AudioSource>().PlayOneShot(this.ClickSound);
-                        this.Arr_Helicopters[this.count].SetActive(false);
-                        this.count = 0;
-                        this.showMainMenu = false;
-                    }
-                    if (this.moreRect.Contains(touch.position) && !this.moreCheck)
-                    {
-                        this.moreCheck = true;
-                        GetComponent<UnityEngine.AudioSource>().PlayOneShot(this.ClickSound);
-                        UnityEngine.Application.OpenURL("https://play.google.com/store/apps/developer?id=Game+Canvas");
-                    }
+                    this.ShareCheck = true;
+                    GetComponent<UnityEngine.AudioSource>().PlayOneShot(this.ClickSound);
+                    SocialNetworks.ShareURL("Gunship AirStrike", "https://play.google.com/store/apps/details?id=com.weltafen.gunshipairstrike");
                 }
-                else if (touch.phase == UnityEngine.TouchPhase.Ended)
+                // Entering the store hides the current model and restarts browsing at index 0.
+                // Clearing showMainMenu with showExit still false routes OnGUI to StoreUI.
+                if (this.storeRect.Contains(touch.position) && !this.storeCheck)
                 {
-                    if (this.shareRect.Contains(touch.position)) this.ShareCheck = false;
-                    if (this.storeRect.Contains(touch.position)) this.storeCheck = false;
-                    if (this.palyRect.Contains(touch.position)) this.playCheck = false;
-                    if (this.moreRect.Contains(touch.position)) this.moreCheck = false;
+                    this.storeCheck = true;
+                    GetComponent<UnityEngine.AudioSource>().PlayOneShot(this.ClickSound);
+                    this.Arr_Helicopters[this.count].SetActive(false);
+                    this.count = 0;
+                    this.showMainMenu = false;
                 }
+                if (this.moreRect.Contains(touch.position) && !this.moreCheck)
+                {
+                    this.moreCheck = true;
+                    GetComponent<UnityEngine.AudioSource>().PlayOneShot(this.ClickSound);
+                    UnityEngine.Application.OpenURL("https://play.google.com/store/apps/developer?id=Game+Canvas");
+                }
+            }
+            else if (touch.phase == UnityEngine.TouchPhase.Ended)
+            {
+                if (this.shareRect.Contains(touch.position)) this.ShareCheck = false;
+                if (this.storeRect.Contains(touch.position)) this.storeCheck = false;
+                if (this.palyRect.Contains(touch.position)) this.playCheck = false;
+                if (this.moreRect.Contains(touch.position)) this.moreCheck = false;
             }
         }
         if (!this.ShareCheck) UnityEngine.GUI.DrawTexture(this.ShareBtnRect.rect, this.ShareOff); else UnityEngine.GUI.DrawTexture(this.ShareBtnRect.rect, this.ShareOn);
@@ -323,22 +308,15 @@ public class MainMenu1 : UnityEngine.MonoBehaviour
             {
                 if (this.count > 0) this.count--; else this.count = 4;
             }
-            int prevIndex = 0;
-            int helicopterCount = UnityScript.Lang.Extensions.get_length(this.Arr_Helicopters);
+            for (int i = 0; i < this.Arr_Helicopters.Length; i++)
             {
-                for (;
-                     prevIndex < helicopterCount;
-                     prevIndex += 1)
-                {
-                    int i = prevIndex;
-                    // Unlike the store arrows, this sets the chosen model active directly.
-                    if (i != this.count) this.Arr_Helicopters[i].SetActive(false); else this.Arr_Helicopters[i].SetActive(true);
-                }
+                // Unlike the store arrows, this sets the chosen model active directly.
+                if (i != this.count) this.Arr_Helicopters[i].SetActive(false); else this.Arr_Helicopters[i].SetActive(true);
             }
             AppLevelData.PlayerHelicopter = (this.Arr_Helicopters[this.count]).name;
         }
         // The next arrow hides at the last unlocked index, where every index after count is locked.
-        if (!System.Linq.Enumerable.All(System.Linq.Enumerable.Range(this.count + 1, UnityScript.Lang.Extensions.get_length(this.Arr_Helicopters) - this.count - 1), this.islocked) && UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width * 0.85f, UnityEngine.Screen.height * 0.4f, UnityEngine.Screen.width * 0.1f, UnityEngine.Screen.height * 0.2f), string.Empty, this.NextGUIStyle))
+        if (!System.Linq.Enumerable.All(System.Linq.Enumerable.Range(this.count + 1, this.Arr_Helicopters.Length - this.count - 1), this.islocked) && UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width * 0.85f, UnityEngine.Screen.height * 0.4f, UnityEngine.Screen.width * 0.1f, UnityEngine.Screen.height * 0.2f), string.Empty, this.NextGUIStyle))
         {
             // Steps forward and wraps 4 to 0, then skips locked indexes the same way the previous
             // arrow does.
@@ -347,16 +325,9 @@ public class MainMenu1 : UnityEngine.MonoBehaviour
             {
                 if (this.count < 4) this.count++; else this.count = 0;
             }
-            int nextIndex = 0;
-            int helicopterCount = UnityScript.Lang.Extensions.get_length(this.Arr_Helicopters);
+            for (int i = 0; i < this.Arr_Helicopters.Length; i++)
             {
-                for (;
-                     nextIndex < helicopterCount;
-                     nextIndex += 1)
-                {
-                    int i = nextIndex;
-                    if (i != this.count) this.Arr_Helicopters[i].SetActive(false); else this.Arr_Helicopters[i].SetActive(true);
-                }
+                if (i != this.count) this.Arr_Helicopters[i].SetActive(false); else this.Arr_Helicopters[i].SetActive(true);
             }
             AppLevelData.PlayerHelicopter = (this.Arr_Helicopters[this.count]).name;
         }
@@ -577,33 +548,19 @@ public class MainMenu1 : UnityEngine.MonoBehaviour
         if (this.count != 0 && UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width * 0.05f, UnityEngine.Screen.height * 0.4f, UnityEngine.Screen.width * 0.1f, UnityEngine.Screen.height * 0.2f), string.Empty, this.PrevGUIStyle))
         {
             if (this.count > 0) this.count--;
-            int prevIndex = 0;
-            int helicopterCount = UnityScript.Lang.Extensions.get_length(this.Arr_Helicopters);
+            for (int i = 0; i < this.Arr_Helicopters.Length; i++)
             {
-                for (;
-                     prevIndex < helicopterCount;
-                     prevIndex += 1)
-                {
-                    int i = prevIndex;
-                    // Only the other models are deactivated here; Update activates the new current
-                    // one.
-                    if (i != this.count) this.Arr_Helicopters[i].SetActive(false);
-                }
+                // Only the other models are deactivated here; Update activates the new current
+                // one.
+                if (i != this.count) this.Arr_Helicopters[i].SetActive(false);
             }
         }
-        if (this.count != UnityScript.Lang.Extensions.get_length(this.Arr_Helicopters) - 1 && UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width * 0.85f, UnityEngine.Screen.height * 0.4f, UnityEngine.Screen.width * 0.1f, UnityEngine.Screen.height * 0.2f), string.Empty, this.NextGUIStyle))
+        if (this.count != this.Arr_Helicopters.Length - 1 && UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width * 0.85f, UnityEngine.Screen.height * 0.4f, UnityEngine.Screen.width * 0.1f, UnityEngine.Screen.height * 0.2f), string.Empty, this.NextGUIStyle))
         {
             if (this.count < 4) this.count++;
-            int nextIndex = 0;
-            int helicopterCount = UnityScript.Lang.Extensions.get_length(this.Arr_Helicopters);
+            for (int i = 0; i < this.Arr_Helicopters.Length; i++)
             {
-                for (;
-                     nextIndex < helicopterCount;
-                     nextIndex += 1)
-                {
-                    int i = nextIndex;
-                    if (i != this.count) this.Arr_Helicopters[i].SetActive(false);
-                }
+                if (i != this.count) this.Arr_Helicopters[i].SetActive(false);
             }
         }
     }

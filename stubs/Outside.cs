@@ -1,17 +1,6 @@
-// Plain stand-ins for outside code that can't run here: the UnityScript runtime's array length,
-// the ad service and the device's share sheet. The last two print what was asked.
+// Plain stand-ins for outside code that can't run here: the ad service and the device's share
+// sheet. Both print what was asked.
 using System;
-
-namespace UnityScript.Lang
-{
-	public static class Extensions
-	{
-		public static int get_length(Array array)
-		{
-			return array.Length;
-		}
-	}
-}
 
 public static class AdsManager
 {
