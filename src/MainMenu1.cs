@@ -114,7 +114,7 @@ public class MainMenu1 : UnityEngine.MonoBehaviour
     /// Five rows indexed by count, four columns: name, description, speed/range/weight lines, and
     /// length/engine lines.
     /// </summary>
-    public string[,] HelicopterDesc = (System.Array.CreateInstance(typeof(string), new int[] {5, 4}) as string[,]);
+    public string[,] HelicopterDesc = new string[5, 4];
 
     private UnityEngine.Rect DialogBoxRect;
 

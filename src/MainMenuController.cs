@@ -105,7 +105,7 @@ public class MainMenuController : UnityEngine.MonoBehaviour
 
 	private UnityEngine.Texture2D DetailsBgTex;
 
-	public string[,] HelicopterDesc = (string[,])System.Array.CreateInstance(typeof(string), new int[]{5, 4});
+	public string[,] HelicopterDesc = new string[5, 4];
 
 	private UnityEngine.Rect DialogBoxRect;
 
@@ -485,8 +485,8 @@ public class MainMenuController : UnityEngine.MonoBehaviour
 			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(w * 0.765f, h * 0.88f, w * 0.1f, h * 0.1f), RocketsTex);
 			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(w * 0.875f, h * 0.88f, w * 0.09f, h * 0.1f), GunTex);
 		}
-		else if (object.Equals(AppLevelData.HelicoptersRank[Arr_Helicopters[count].name], 4) || 
-object.Equals(AppLevelData.HelicoptersRank[Arr_Helicopters[count].name], 5))
+		else if (object.Equals(AppLevelData.HelicoptersRank[Arr_Helicopters[count].name], 4) ||
+			object.Equals(AppLevelData.HelicoptersRank[Arr_Helicopters[count].name], 5))
 		{
 			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(w * 0.71f, h * 0.76f, w * 0.1f, h * 0.1f), MissilesTex);
 			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(w * 0.82f, h * 0.76f, w * 0.1f, h * 0.1f), BigMissileTex);
@@ -776,10 +776,6 @@ object.Equals(AppLevelData.HelicoptersRank[Arr_Helicopters[count].name], 5))
 	/// </summary>
 	public virtual bool islocked(int index)
 	{
-		return LockedArray.Contains(index) ? true : false;
-	}
-
-	public MainMenuController()
-	{
+		return LockedArray.Contains(index);
 	}
 }
