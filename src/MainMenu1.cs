@@ -182,7 +182,7 @@ public class MainMenu1 : UnityEngine.MonoBehaviour
         }
         // Other scenes read the chosen aircraft through this static name, so it is refreshed on
         // every change of count in the main menu.
-        AppLevelData.PlayerHelicopter = (this.Arr_Helicopters[this.count]).name;
+        AppLevelData.PlayerHelicopter = this.Arr_Helicopters[this.count].name;
         this.PositionsAndTextureLoaded();
         this.HelicoterDetails();
         // Several rects start off-screen, with a negative x or y at 1.25 of the height, and
@@ -228,8 +228,8 @@ public class MainMenu1 : UnityEngine.MonoBehaviour
 
     public virtual void MainMenu()
     {
-        UnityEngine.GUI.Label(new UnityEngine.Rect(this.w * 0.72f, this.h * 0.05f, this.w * 0.2f, this.h * 0.2f), ("Total Dollers $" + UnityEngine.PlayerPrefs.GetInt("TotalDoller")), this.TextStyle);
-        UnityEngine.GUI.Label(new UnityEngine.Rect(this.w * 0.72f, this.h * 0.1f, this.w * 0.2f, this.h * 0.2f), ("Total Coins: " + UnityEngine.PlayerPrefs.GetInt("TotalCoins")), this.TextStyle);
+        UnityEngine.GUI.Label(new UnityEngine.Rect(this.w * 0.72f, this.h * 0.05f, this.w * 0.2f, this.h * 0.2f), "Total Dollers $" + UnityEngine.PlayerPrefs.GetInt("TotalDoller"), this.TextStyle);
+        UnityEngine.GUI.Label(new UnityEngine.Rect(this.w * 0.72f, this.h * 0.1f, this.w * 0.2f, this.h * 0.2f), "Total Coins: " + UnityEngine.PlayerPrefs.GetInt("TotalCoins"), this.TextStyle);
         // An action fires on a Stationary touch and sets its check flag, so holding a finger
         // fires it once. The flag is cleared only when a touch ends inside the same rect. The
         // flag also picks the "on" texture below.
@@ -277,8 +277,8 @@ public class MainMenu1 : UnityEngine.MonoBehaviour
         if (!this.animated)
         {
             this.animated = true;
-            LeanTween.move(this.StoreBtnRect, new UnityEngine.Vector2(this.StoreBtnRect.x, this.h * 0.78f), 1).setEase((LeanTweenType.easeOutQuad));
-            LeanTween.move(this.SoundBtnRect, new UnityEngine.Vector2(this.w * 0.02f, this.SoundBtnRect.y), 1).setEase((LeanTweenType.easeOutQuad));
+            LeanTween.move(this.StoreBtnRect, new UnityEngine.Vector2(this.StoreBtnRect.x, this.h * 0.78f), 1).setEase(LeanTweenType.easeOutQuad);
+            LeanTween.move(this.SoundBtnRect, new UnityEngine.Vector2(this.w * 0.02f, this.SoundBtnRect.y), 1).setEase(LeanTweenType.easeOutQuad);
         }
         // AudioListener.pause silences all audio globally. The click plays before the pause, so
         // turning sound off still gives a click, possibly cut short.
@@ -313,7 +313,7 @@ public class MainMenu1 : UnityEngine.MonoBehaviour
                 // Unlike the store arrows, this sets the chosen model active directly.
                 if (i != this.count) this.Arr_Helicopters[i].SetActive(false); else this.Arr_Helicopters[i].SetActive(true);
             }
-            AppLevelData.PlayerHelicopter = (this.Arr_Helicopters[this.count]).name;
+            AppLevelData.PlayerHelicopter = this.Arr_Helicopters[this.count].name;
         }
         // The next arrow hides at the last unlocked index, where every index after count is locked.
         if (!System.Linq.Enumerable.All(System.Linq.Enumerable.Range(this.count + 1, this.Arr_Helicopters.Length - this.count - 1), this.islocked) && UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width * 0.85f, UnityEngine.Screen.height * 0.4f, UnityEngine.Screen.width * 0.1f, UnityEngine.Screen.height * 0.2f), string.Empty, this.NextGUIStyle))
@@ -329,7 +329,7 @@ public class MainMenu1 : UnityEngine.MonoBehaviour
             {
                 if (i != this.count) this.Arr_Helicopters[i].SetActive(false); else this.Arr_Helicopters[i].SetActive(true);
             }
-            AppLevelData.PlayerHelicopter = (this.Arr_Helicopters[this.count]).name;
+            AppLevelData.PlayerHelicopter = this.Arr_Helicopters[this.count].name;
         }
     }
 
@@ -367,16 +367,16 @@ public class MainMenu1 : UnityEngine.MonoBehaviour
         // index 4, none for 0 and 3.
         if (this.count == 1 || this.count == 2)
         {
-            UnityEngine.GUI.Label(new UnityEngine.Rect(this.w * 0.72f, this.h * 0.05f, this.w * 0.2f, this.h * 0.2f), ("Total Dollers $" + UnityEngine.PlayerPrefs.GetInt("TotalDoller")), this.TextStyle);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(this.w * 0.72f, this.h * 0.05f, this.w * 0.2f, this.h * 0.2f), "Total Dollers $" + UnityEngine.PlayerPrefs.GetInt("TotalDoller"), this.TextStyle);
         }
         else if (this.count == 4)
         {
-            UnityEngine.GUI.Label(new UnityEngine.Rect(this.w * 0.72f, this.h * 0.05f, this.w * 0.2f, this.h * 0.2f), ("Total Coins: " + UnityEngine.PlayerPrefs.GetInt("TotalCoins")), this.TextStyle);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(this.w * 0.72f, this.h * 0.05f, this.w * 0.2f, this.h * 0.2f), "Total Coins: " + UnityEngine.PlayerPrefs.GetInt("TotalCoins"), this.TextStyle);
         }
         // HelicoptersRank is keyed by the GameObject name. The rank picks which weapon icons are
         // drawn; ranks 4 and 5 share a layout. Rank 1 also re-hides the four menu button objects
         // each frame.
-        if (AppLevelData.HelicoptersRank[(this.Arr_Helicopters[this.count]).name].Equals(1))
+        if (AppLevelData.HelicoptersRank[this.Arr_Helicopters[this.count].name].Equals(1))
         {
             this.Play.SetActive(false);
             this.more1.SetActive(false);
@@ -385,20 +385,20 @@ public class MainMenu1 : UnityEngine.MonoBehaviour
             UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(this.w * 0.71f, this.h * 0.81f, this.w * 0.1f, this.h * 0.1f), this.RocketsTex);
             UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(this.w * 0.82f, this.h * 0.81f, this.w * 0.09f, this.h * 0.1f), this.GunTex);
         }
-        else if (AppLevelData.HelicoptersRank[(this.Arr_Helicopters[this.count]).name].Equals(2))
+        else if (AppLevelData.HelicoptersRank[this.Arr_Helicopters[this.count].name].Equals(2))
         {
             UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(this.w * 0.655f, this.h * 0.81f, this.w * 0.1f, this.h * 0.1f), this.DropBombsTex);
             UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(this.w * 0.765f, this.h * 0.81f, this.w * 0.1f, this.h * 0.1f), this.RocketsTex);
             UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(this.w * 0.875f, this.h * 0.81f, this.w * 0.09f, this.h * 0.1f), this.GunTex);
         }
-        else if (AppLevelData.HelicoptersRank[(this.Arr_Helicopters[this.count]).name].Equals(3))
+        else if (AppLevelData.HelicoptersRank[this.Arr_Helicopters[this.count].name].Equals(3))
         {
             UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(this.w * 0.765f, this.h * 0.76f, this.w * 0.1f, this.h * 0.1f), this.MissilesTex);
             UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(this.w * 0.655f, this.h * 0.88f, this.w * 0.1f, this.h * 0.1f), this.DropBombsTex);
             UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(this.w * 0.765f, this.h * 0.88f, this.w * 0.1f, this.h * 0.1f), this.RocketsTex);
             UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(this.w * 0.875f, this.h * 0.88f, this.w * 0.09f, this.h * 0.1f), this.GunTex);
         }
-        else if (AppLevelData.HelicoptersRank[(this.Arr_Helicopters[this.count]).name].Equals(4) || AppLevelData.HelicoptersRank[(this.Arr_Helicopters[this.count]).name].Equals(5))
+        else if (AppLevelData.HelicoptersRank[this.Arr_Helicopters[this.count].name].Equals(4) || AppLevelData.HelicoptersRank[this.Arr_Helicopters[this.count].name].Equals(5))
         {
             UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(this.w * 0.71f, this.h * 0.76f, this.w * 0.1f, this.h * 0.1f), this.MissilesTex);
             UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(this.w * 0.82f, this.h * 0.76f, this.w * 0.1f, this.h * 0.1f), this.BigMissileTex);
@@ -416,7 +416,7 @@ public class MainMenu1 : UnityEngine.MonoBehaviour
             this.showMainMenu = true;
             this.Arr_Helicopters[this.count].SetActive(false);
             this.count = 0;
-            AppLevelData.PlayerHelicopter = (this.Arr_Helicopters[this.count]).name;
+            AppLevelData.PlayerHelicopter = this.Arr_Helicopters[this.count].name;
             this.ShareCheck = false;
             this.storeCheck = false;
             this.playCheck = false;
