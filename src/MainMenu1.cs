@@ -30,7 +30,7 @@ public class MainMenu1 : UnityEngine.MonoBehaviour
 
     private LTRect SoundBtnRect;
 
-    private UnityEngine.Rect palyRect;
+    private UnityEngine.Rect playRect;
 
     private UnityEngine.Rect storeRect;
 
@@ -184,7 +184,7 @@ public class MainMenu1 : UnityEngine.MonoBehaviour
         // every change of count in the main menu.
         AppLevelData.PlayerHelicopter = this.Arr_Helicopters[this.count].name;
         this.PositionsAndTextureLoaded();
-        this.HelicoterDetails();
+        this.HelicopterDetails();
         // Several rects start off-screen, with a negative x or y at 1.25 of the height, and
         // LeanTween slides them in on the first MainMenu frame.
         this.ShareBtnRect = new LTRect(this.w * -0.25f, this.h * 0.74f, this.w * 0.1f, this.h * 0.14f);
@@ -264,7 +264,7 @@ public class MainMenu1 : UnityEngine.MonoBehaviour
             {
                 if (this.shareRect.Contains(touch.position)) this.ShareCheck = false;
                 if (this.storeRect.Contains(touch.position)) this.storeCheck = false;
-                if (this.palyRect.Contains(touch.position)) this.playCheck = false;
+                if (this.playRect.Contains(touch.position)) this.playCheck = false;
                 if (this.moreRect.Contains(touch.position)) this.moreCheck = false;
             }
         }
@@ -636,7 +636,7 @@ public class MainMenu1 : UnityEngine.MonoBehaviour
         this.NoBtnStyle.active.background = (UnityEngine.Resources.Load("MainMenu/cross_on") as UnityEngine.Texture2D);
     }
 
-    public virtual void HelicoterDetails()
+    public virtual void HelicopterDetails()
     {
         // Row order must match the order of Arr_Helicopters, since both are indexed by count.
         this.HelicopterDesc[0, 0] = "Apache";

@@ -25,7 +25,7 @@ public class MainMenuController : UnityEngine.MonoBehaviour
 
 	private LTRect SoundBtnRect;
 
-	private UnityEngine.Rect palyRect;
+	private UnityEngine.Rect playRect;
 
 	private UnityEngine.Rect storeRect;
 
@@ -175,7 +175,7 @@ public class MainMenuController : UnityEngine.MonoBehaviour
 		}
 		AppLevelData.PlayerHelicopter = Arr_Helicopters[count].name;
 		PositionsAndTextureLoaded();
-		HelicoterDetails();
+		HelicopterDetails();
 		// The LTRects start off-screen, with negative x or y greater than 1.0 times the screen
 		// size, so that LeanTween can slide them in. Only Store and Sound are tweened in MainMenu.
 		ShareBtnRect = new LTRect(w * -0.25f, h * 0.74f, w * 0.1f, h * 0.14f);
@@ -187,7 +187,7 @@ public class MainMenuController : UnityEngine.MonoBehaviour
 		PlayBtnRect = new LTRect(w * 0.831f, h * 1.25f, 150, 130);
 		SoundBtnRect = new LTRect(w * -0.25f, h * 0.02f, w * 0.1f, h * 0.1f);
 		// storeRect, shareRect and moreRect are in screen pixels for touch hit-testing. shareRect,
-		// moreRect and palyRect are never assigned, so they stay as zero rects.
+		// moreRect and playRect are never assigned, so they stay as zero rects.
 		storeRect = new UnityEngine.Rect(w * 0.02f, h * 0.03f, w * 0.1f, h * 0.4f);
 		ShareCheck = false;
 		storeCheck = false;
@@ -278,7 +278,7 @@ public class MainMenuController : UnityEngine.MonoBehaviour
 				{
 					storeCheck = false;
 				}
-				if (palyRect.Contains(touch.position))
+				if (playRect.Contains(touch.position))
 				{
 					playCheck = false;
 				}
@@ -723,7 +723,7 @@ public class MainMenuController : UnityEngine.MonoBehaviour
 	/// newline-separated speed, range and weight, then length and engine, matching the label layout
 	/// in StoreUI.
 	/// </summary>
-	public virtual void HelicoterDetails()
+	public virtual void HelicopterDetails()
 	{
 		HelicopterDesc[0, 0] = "Apache";
 
